@@ -125,6 +125,32 @@ namespace SocialConnector
 		}
 
 
+		/// <summary>
+		/// The bodies held by Pause_start, with the velocities they had, which Pause_end gives
+		/// back.
+		/// </summary>
+		Rigidbody[] Pause_bodies = new Rigidbody[0];
+		RigidbodyVelocity[] Pause_velocities = new RigidbodyVelocity[0];
+
+		public void Pause_start(){
+			Pause_bodies = FindObjectsOfType<Rigidbody> ();
+			Pause_velocities = new RigidbodyVelocity[Pause_bodies.Length];
+
+			for (int i = 0; i < Pause_bodies.Length; i++) {
+				Pause_velocities [i] = new RigidbodyVelocity (Pause_bodies [i]);
+				Pause_bodies [i].isKinematic = true;
+			}
+		}
+
+		public void Pause_end(){
+			for (int i = 0; i < Pause_bodies.Length; i++) {
+				Pause_bodies [i].isKinematic = false;
+				Pause_bodies [i].velocity = Pause_velocities [i].velocity;
+				Pause_bodies [i].angularVelocity = Pause_velocities [i].angularVeloccity;
+			}
+		}
+
+
 		public void Pause_UI(){
 
 			AM.SendMessage ("pausebutton_push");
