@@ -1,8 +1,8 @@
 /*
  * Tracks which of three checkpoints have been reached and plays the checkpoint sound once for
- * each. Checkpoint_Set tells the GameManager object to respawn at the furthest one reached. AM is
- * found only in Checkpoint01_Check, so that method must run before the other two, and
- * Checkpoint_Clear resets all three flags.
+ * each. Checkpoint_Set tells the GameManager object to respawn at the furthest one reached. This
+ * object outlives the scenes, so each check finds the current scene's AudioManager before it plays
+ * the sound, and Checkpoint_Clear resets all three flags.
  */
 using UnityEngine;
 
@@ -31,6 +31,7 @@ public class CheckpointManager : MonoBehaviour {
 			AM.SendMessage ("checkpoint");}
 	}
 	void Checkpoint02_Check(){
+		AM = GameObject.Find ("AudioManager");
 			if (Checkpoint02 == false) { 
 				Checkpoint02 = true;
 				Debug.Log ("check!!!");
@@ -39,6 +40,7 @@ public class CheckpointManager : MonoBehaviour {
 
 	}
 	void Checkpoint03_Check(){
+		AM = GameObject.Find ("AudioManager");
 		if (Checkpoint03 == false) { 
 			Checkpoint03 = true;
 
