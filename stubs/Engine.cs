@@ -41,6 +41,7 @@ namespace StandIn
         /// <summary>Where the printed lines go; standard output unless the host sets another.</summary>
         public static TextWriter Out = Console.Out;
         internal static double Now;
+        internal static float Delta = 1f / 60f;
         internal static int FrameCount;
         internal static Scene Active;
 
@@ -48,7 +49,7 @@ namespace StandIn
         public static void Reset(string dataPath)
         {
             Objects.Clear(); Components.Clear(); routines.Clear(); doomed.Clear(); buildList.Clear();
-            pendingLoad = null; Now = 0; FrameCount = 0; Active = new Scene();
+            pendingLoad = null; Now = 0; Delta = 1f / 60f; FrameCount = 0; Active = new Scene();
             Application.Reset(dataPath);
             PlayerPrefs.Reset();
             Input.Reset();
@@ -79,17 +80,18 @@ namespace StandIn
         public static void Frame()
         {
             FrameCount++;
-            Now += Time.deltaTime;
+            Delta = Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 60f;
+            Now += Delta;
             foreach (MonoBehaviour b in Behaviours())
             {
                 if (b.started || !b.awoken || !Live(b) || !b.enabled) continue;
                 b.started = true;
                 Call(b, "Start");
             }
+            foreach (Rigidbody body in Components.OfType<Rigidbody>().ToArray())
+                if (Live(body)) body.Step(Delta);
             foreach (MonoBehaviour b in Behaviours())
                 if (b.started && Live(b) && b.enabled) Call(b, "Update");
-            foreach (Rigidbody body in Components.OfType<Rigidbody>().ToArray())
-                if (Live(body)) body.Step(Time.deltaTime);
             foreach (Routine r in routines.ToArray())
             {
                 if (r.endOfFrame || (r.due > 0 ? Now < r.due - 1e-6 : r.frame >= FrameCount)) continue;

@@ -13,10 +13,8 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float deltaTime
-        {
-            get { return Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 60f; }
-        }
+        // 1/Application.targetFrameRate when that is above 0, else 1/60, fixed when a frame begins.
+        public static float deltaTime { get { return Engine.Delta; } }
 
         public static float time { get { return (float)Engine.Now; } }
     }
