@@ -197,7 +197,11 @@ namespace StandIn
             Print($"error {e.GetType().Name}: {e.Message}");
         }
 
-        static IEnumerable<MonoBehaviour> Behaviours() { return Components.OfType<MonoBehaviour>().ToArray(); }
+        // In the order their objects were made, which is the order of their Awake and Start.
+        static IEnumerable<MonoBehaviour> Behaviours()
+        {
+            return Components.OfType<MonoBehaviour>().OrderBy(b => b.gameObject.Order).ToArray();
+        }
 
         static bool Live(Component c) { return !c.destroyed && c.gameObject.activeInHierarchy; }
 

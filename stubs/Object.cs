@@ -109,7 +109,9 @@ namespace UnityEngine
 
     public sealed class GameObject : Object
     {
+        static long created;
         internal readonly List<Component> components = new List<Component>();
+        internal readonly long Order;
         internal bool kept;
         bool active = true;
 
@@ -121,6 +123,7 @@ namespace UnityEngine
             this.name = name;
             transform = new Transform { gameObject = this };
             Engine.Objects.Add(this);
+            Order = ++created;
         }
 
         internal string Path
