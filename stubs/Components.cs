@@ -30,12 +30,7 @@ namespace UnityEngine
         public float speed
         {
             get { return animationSpeed; }
-            set
-            {
-                if (animationSpeed == value) return;
-                animationSpeed = value;
-                Engine.Print($"speed {gameObject.Path} {Engine.Text(value)}");
-            }
+            set { if (Engine.Changed(ref animationSpeed, value)) Engine.Print($"speed {gameObject.Path} {Engine.Text(value)}"); }
         }
     }
 
@@ -55,23 +50,13 @@ namespace UnityEngine
         public float volume
         {
             get { return sourceVolume; }
-            set
-            {
-                if (sourceVolume == value) return;
-                sourceVolume = value;
-                Engine.Print($"volume {gameObject.Path} {Engine.Text(value)}");
-            }
+            set { if (Engine.Changed(ref sourceVolume, value)) Engine.Print($"volume {gameObject.Path} {Engine.Text(value)}"); }
         }
 
         public bool mute
         {
             get { return muted; }
-            set
-            {
-                if (muted == value) return;
-                muted = value;
-                Engine.Print($"mute {gameObject.Path} {value}");
-            }
+            set { if (Engine.Changed(ref muted, value)) Engine.Print($"mute {gameObject.Path} {value}"); }
         }
 
         public void PlayOneShot(AudioClip clip, float volumeScale)

@@ -117,6 +117,14 @@ namespace StandIn
             if (!building) Out.WriteLine(line);
         }
 
+        /// <summary>Sets a shown value, telling whether it changed and so is to be printed.</summary>
+        internal static bool Changed<T>(ref T field, T value)
+        {
+            if (Equals(field, value)) return false;
+            field = value;
+            return true;
+        }
+
         internal static string Text(float value) { return value.ToString(CultureInfo.InvariantCulture); }
 
         internal static void RequestLoad(string name)

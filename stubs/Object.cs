@@ -79,12 +79,7 @@ namespace UnityEngine
         public bool enabled
         {
             get { return isEnabled; }
-            set
-            {
-                if (isEnabled == value) return;
-                isEnabled = value;
-                Engine.Print($"enabled {gameObject.Path} {GetType().Name} {value}");
-            }
+            set { if (Engine.Changed(ref isEnabled, value)) Engine.Print($"enabled {gameObject.Path} {GetType().Name} {value}"); }
         }
     }
 

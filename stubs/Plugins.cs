@@ -17,12 +17,7 @@ namespace UnityEngine.UI
         public bool interactable
         {
             get { return isInteractable; }
-            set
-            {
-                if (isInteractable == value) return;
-                isInteractable = value;
-                Engine.Print($"interactable {gameObject.Path} {value}");
-            }
+            set { if (Engine.Changed(ref isInteractable, value)) Engine.Print($"interactable {gameObject.Path} {value}"); }
         }
     }
 
@@ -38,12 +33,7 @@ namespace TMPro
         public string text
         {
             get { return shown; }
-            set
-            {
-                if (shown == value) return;
-                shown = value;
-                Engine.Print($"text {gameObject.Path} {value}");
-            }
+            set { if (Engine.Changed(ref shown, value)) Engine.Print($"text {gameObject.Path} {value}"); }
         }
 
         public void SetText(string format, float arg0) { text = string.Format(CultureInfo.InvariantCulture, format, arg0); }
