@@ -5,11 +5,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using StandIn;
 using SocialConnector;
 using TMPro;
 using UnityEngine;
 using UnityEngine.PostProcessing;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 public static class Scenes
@@ -28,10 +28,10 @@ public static class Scenes
 
     public static void Register()
     {
-        Engine.Register(0, "01-Title", Title);
-        for (int n = 1; n <= 50; n++) Engine.Register(n, $"Stage{n:00}", Stage);
-        Engine.Register(51, "02-StageSelect", StageSelect);
-        Engine.Register(52, "03-Custom", Custom);
+        SceneManager.Register(0, "01-Title", Title);
+        for (int n = 1; n <= 50; n++) SceneManager.Register(n, $"Stage{n:00}", Stage);
+        SceneManager.Register(51, "02-StageSelect", StageSelect);
+        SceneManager.Register(52, "03-Custom", Custom);
     }
 
     static void Title()

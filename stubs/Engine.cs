@@ -57,7 +57,7 @@ namespace StandIn
             Advertisement.Reset();
         }
 
-        public static void Register(int index, string name, Action build) { buildList[index] = (name, build); }
+        internal static void Register(int index, string name, Action build) { buildList[index] = (name, build); }
 
         /// <summary>Loads a scene at once, as the engine does with the first scene of the build.</summary>
         public static void Load(int index) { DoLoad(index); }

@@ -219,6 +219,9 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
+        /// <summary>The host's part: one scene of the build list, made by its builder.</summary>
+        public static void Register(int buildIndex, string sceneName, Action builder) { Engine.Register(buildIndex, sceneName, builder); }
+
         // The load runs at the end of the frame.
         public static void LoadScene(string sceneName) { Engine.RequestLoad(sceneName); }
         public static void LoadScene(int sceneBuildIndex) { Engine.RequestLoad(sceneBuildIndex); }
