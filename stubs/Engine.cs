@@ -142,10 +142,21 @@ namespace StandIn
 
         internal static void Attach(GameObject go, Component component)
         {
+            Join(go, component);
+            if (!building && component is MonoBehaviour b && go.activeInHierarchy) Awake(b);
+        }
+
+        static void Join(GameObject go, Component component)
+        {
             component.gameObject = go;
             go.components.Add(component);
             Components.Add(component);
-            if (!building && component is MonoBehaviour b && go.activeInHierarchy) Awake(b);
+        }
+
+        static void Forget(Component component)
+        {
+            component.destroyed = true;
+            Components.Remove(component);
         }
 
         internal static void AwakeUnder(GameObject go)
@@ -271,9 +282,8 @@ namespace StandIn
                 else if (obj is Component c)
                 {
                     Print($"destroy {c.gameObject.Path} {c.GetType().Name}");
-                    c.destroyed = true;
                     c.gameObject.components.Remove(c);
-                    Components.Remove(c);
+                    Forget(c);
                 }
                 else
                 {
@@ -290,11 +300,7 @@ namespace StandIn
             go.transform.destroyed = true;
             go.transform.parent = null;
             Objects.Remove(go);
-            foreach (Component c in go.components)
-            {
-                c.destroyed = true;
-                Components.Remove(c);
-            }
+            foreach (Component c in go.components) Forget(c);
         }
 
         static void DoLoad(int index)
@@ -323,9 +329,7 @@ namespace StandIn
             {
                 Component dup = c.Copy();
                 if (dup is MonoBehaviour b) b.awoken = b.started = false;
-                dup.gameObject = copy;
-                copy.components.Add(dup);
-                Components.Add(dup);
+                Join(copy, dup);
             }
             foreach (Transform child in original.transform.children) CloneTree(child.gameObject, copy.transform);
             return copy;
