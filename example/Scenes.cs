@@ -210,7 +210,7 @@ public static class Scenes
         });
         Add<GameManager>("GameManager");
         Add<Die_Clear>("GameManager");
-        Add<Restartposition>("GameManager", r =>
+        Add<RestartPosition>("GameManager", r =>
         {
             r.Player = Obj("UIManager/Player");
             r.Checkpos01 = new Vector3(20, 0, 0);
@@ -247,7 +247,7 @@ public static class Scenes
             m.GoalBlock_icon = Obj("Canvas/MiniMap/Goal");
             m.plus_position = new Vector3(0, 1, 0);
         });
-        Add<Shadowmove>("Shadow", s =>
+        Add<ShadowMove>("Shadow", s =>
         {
             s.target = Obj(P + "P-Body");
             s.ShadowOBJ = Obj("Shadow");

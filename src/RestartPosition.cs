@@ -4,7 +4,7 @@
  */
 using UnityEngine;
 
-public class Restartposition : MonoBehaviour {
+public class RestartPosition : MonoBehaviour {
 
 	GameObject SingletonM; 
 	public GameObject Player;

@@ -4,7 +4,7 @@
  */
 using UnityEngine;
 
-public class Shadowmove : MonoBehaviour {
+public class ShadowMove : MonoBehaviour {
 
 	public GameObject target;
 	public GameObject ShadowOBJ;
