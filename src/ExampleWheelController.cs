@@ -22,11 +22,11 @@ public class ExampleWheelController : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.UpArrow))
         {
-            m_Rigidbody.AddRelativeTorque(new Vector3(-1f * acceleration, 0f, 0f), ForceMode.Acceleration);
+            m_Rigidbody.AddRelativeTorque(new Vector3(-1f * acceleration, 0f, 0f) * (Time.deltaTime / Time.fixedDeltaTime), ForceMode.Acceleration);
         }
         else if (Input.GetKey(KeyCode.DownArrow))
         {
-            m_Rigidbody.AddRelativeTorque(new Vector3(1f * acceleration, 0f, 0f), ForceMode.Acceleration);
+            m_Rigidbody.AddRelativeTorque(new Vector3(1f * acceleration, 0f, 0f) * (Time.deltaTime / Time.fixedDeltaTime), ForceMode.Acceleration);
         }
 
         // For example, an x spin of -50 rad/s gives 0.5, which is clamped to 0.25, so any spin

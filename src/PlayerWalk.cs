@@ -4,7 +4,8 @@
  * direction is held, it also pushes that side's arm up and its foot sideways, and gives the
  * opposite bottom an extra lift. Input comes from UI buttons through the public Push methods or
  * from the D and A keys. The first press of either direction tells the UI manager to start the
- * stage, and pause, resume and retry are forwarded to it by message.
+ * stage, and pause, resume and retry are forwarded to it by message. Each force added in Update
+ * acts over one physics step, so it is scaled by the frame's time in steps.
  */
 using UnityEngine;
 
@@ -74,9 +75,10 @@ public class PlayerWalk : MonoBehaviour {
 
 
 		// 物理 //	
-		L_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0));
+		float steps = Time.deltaTime / Time.fixedDeltaTime;
+		L_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0) * steps);
 		// Both bottoms get BottomPower upward every frame, whether or not a button is held.
-		R_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0));
+		R_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0) * steps);
 
 		// スピード制限 R_Bottom //
 		if (R_Bottom_Rigidbody.velocity.magnitude > maxspeed) {
@@ -99,9 +101,9 @@ public class PlayerWalk : MonoBehaviour {
 			// Side forces apply only while exactly one button is held; pressing both buttons or
 			// neither skips them. Here the left bottom gets a second BottomPower this frame, on
 			// top of the one above.
-			R_Arm_Rigidbody.AddForce (new Vector3 (0, R_YPowar, 0));
-			R_Foot_Rigidbody.AddForce (new Vector3 (R_XPowar, 0, 0));
-			L_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0));
+			R_Arm_Rigidbody.AddForce (new Vector3 (0, R_YPowar, 0) * steps);
+			R_Foot_Rigidbody.AddForce (new Vector3 (R_XPowar, 0, 0) * steps);
+			L_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0) * steps);
 
 			// スピード制限　R_Arm //
 			if (R_Arm_Rigidbody.velocity.magnitude > maxspeed) {
@@ -120,9 +122,9 @@ public class PlayerWalk : MonoBehaviour {
 		}
 		//左ボタン押している時
 		if (push_L && !push_R) {
-			L_Arm_Rigidbody.AddForce (new Vector3 (0, L_YPowar, 0));
-			L_Foot_Rigidbody.AddForce (new Vector3 (L_XPowar, 0, 0));
-			R_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0));
+			L_Arm_Rigidbody.AddForce (new Vector3 (0, L_YPowar, 0) * steps);
+			L_Foot_Rigidbody.AddForce (new Vector3 (L_XPowar, 0, 0) * steps);
+			R_Bottom_Rigidbody.AddForce (new Vector3 (0, BottomPower, 0) * steps);
 
 			// スピード制限　L_Arm //
 			if (L_Arm_Rigidbody.velocity.magnitude > maxspeed) {

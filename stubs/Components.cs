@@ -102,16 +102,18 @@ namespace UnityEngine
             }
         }
 
-        // Mass 1, so a force and an acceleration both change the velocity by force x deltaTime.
+        // Mass 1, so a force and an acceleration both change the velocity by force x
+        // fixedDeltaTime: as in the engine, each one added acts over a single physics step,
+        // however long the frame that added it.
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
-            if (!kinematic) velocity += force * Time.deltaTime;
+            if (!kinematic) velocity += force * Time.fixedDeltaTime;
         }
 
         public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force)
         {
             if (kinematic) return;
-            angularVelocity += torque * Time.deltaTime;
+            angularVelocity += torque * Time.fixedDeltaTime;
             if (angularVelocity.magnitude > maxAngularVelocity)
             {
                 angularVelocity.Normalize();

@@ -16,6 +16,9 @@ namespace UnityEngine
         // 1/Application.targetFrameRate when that is above 0, else 1/60, fixed when a frame begins.
         public static float deltaTime { get { return Engine.Delta; } }
 
+        // The engine's default physics step, 50 a second.
+        public static float fixedDeltaTime { get { return 0.02f; } }
+
         public static float time { get { return (float)Engine.Now; } }
     }
 

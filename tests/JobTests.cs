@@ -214,7 +214,9 @@ public class JobTests : GameTest
     {
         Begin(1);
         Play("key A down", "wait 0.1");
-        Assert.True(Velocity(Body + "LeftMoveFoot").x < 0);
+        // Read in the first frame, the key pushes in the next two: L_XPowar -30 x 2/30 s, though
+        // a frame at 30 a second is longer than the physics step.
+        Near(-2, Velocity(Body + "LeftMoveFoot").x);
         Assert.True(Velocity(Body + "LeftMoveArm").y > 0);
         Play("key A up", "wait 0.1");
         float arm = Velocity(Body + "LeftMoveArm").y;
