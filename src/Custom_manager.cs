@@ -109,186 +109,154 @@ public class Custom_manager : MonoBehaviour
     }
     private void Update()
     {
-       int equip001 = custom_saveload.Equip_001;
-       int equip002 = custom_saveload.Equip_002;
-       int equip003 = custom_saveload.Equip_003;
-       int equip004 = custom_saveload.Equip_004;
-       int equip005 = custom_saveload.Equip_005;
-       int equip006 = custom_saveload.Equip_006;
-       int equip007 = custom_saveload.Equip_007;
-       int equip008 = custom_saveload.Equip_008;
-       int equip009 = custom_saveload.Equip_009;
-       int equip010 = custom_saveload.Equip_010;
-       int equip011 = custom_saveload.Equip_011;
-       int equip012 = custom_saveload.Equip_012;
-       int equip013 = custom_saveload.Equip_013;
-       int equip014 = custom_saveload.Equip_014;
-       int equip015 = custom_saveload.Equip_015;
-
-        if (equip001 == 1)
+        if (custom_saveload.Equip_001 == 1)
         {
             Item001.SetActive(true);
             ItemIcon001.SetActive(true);
         }
-        if (equip002 == 1)
+        if (custom_saveload.Equip_002 == 1)
         {
             Item002.SetActive(true);
             ItemIcon002.SetActive(true);
         }
-        if (equip003 == 1)
+        if (custom_saveload.Equip_003 == 1)
         {
             Item003.SetActive(true);
             ItemIcon003.SetActive(true);
         }
-        if (equip004 == 1)
+        if (custom_saveload.Equip_004 == 1)
         {
             Item004.SetActive(true);
             ItemIcon004.SetActive(true);
         }
-        if (equip005 == 1)
+        if (custom_saveload.Equip_005 == 1)
         {
             Item005.SetActive(true);
             ItemIcon005.SetActive(true);
         }
-        if (equip006 == 1)
+        if (custom_saveload.Equip_006 == 1)
         {
             Item006.SetActive(true);
             ItemIcon006.SetActive(true);
         }
-        if (equip007 == 1)
+        if (custom_saveload.Equip_007 == 1)
         {
             Item007.SetActive(true);
             ItemIcon007.SetActive(true);
         }
-        if (equip008 == 1)
+        if (custom_saveload.Equip_008 == 1)
         {
             Item008.SetActive(true);
             ItemIcon008.SetActive(true);
         }
-        if (equip009 == 1)
+        if (custom_saveload.Equip_009 == 1)
         {
             Item009.SetActive(true);
             ItemIcon009.SetActive(true);
         }
-        if (equip010 == 1)
+        if (custom_saveload.Equip_010 == 1)
         {
             Item010.SetActive(true);
             ItemIcon010.SetActive(true);
         }
-        if (equip011 == 1)
+        if (custom_saveload.Equip_011 == 1)
         {
             Item011.SetActive(true);
             ItemIcon011.SetActive(true);
         }
-        if (equip012 == 1)
+        if (custom_saveload.Equip_012 == 1)
         {
             Item012.SetActive(true);
             ItemIcon012.SetActive(true);
         }
-        if (equip013 == 1)
+        if (custom_saveload.Equip_013 == 1)
         {
             Item013.SetActive(true);
             ItemIcon013.SetActive(true);
         }
-        if (equip014 == 1)
+        if (custom_saveload.Equip_014 == 1)
         {
             Item014.SetActive(true);
             ItemIcon014.SetActive(true);
         }
-        if (equip015 == 1)
+        if (custom_saveload.Equip_015 == 1)
         {
             Item015.SetActive(true);
             ItemIcon015.SetActive(true);
         }
 
 
-        int bought001 = custom_saveload.Buy_001;
-        int bought002 = custom_saveload.Buy_002;
-        int bought003 = custom_saveload.Buy_003;
-        int bought004 = custom_saveload.Buy_004;
-        int bought005 = custom_saveload.Buy_005;
-        int bought006 = custom_saveload.Buy_006;
-        int bought007 = custom_saveload.Buy_007;
-        int bought008 = custom_saveload.Buy_008;
-        int bought009 = custom_saveload.Buy_009;
-        int bought010 = custom_saveload.Buy_010;
-        int bought011 = custom_saveload.Buy_011;
-        int bought012 = custom_saveload.Buy_012;
-        int bought013 = custom_saveload.Buy_013;
-        int bought014 = custom_saveload.Buy_014;
-        int bought015 = custom_saveload.Buy_015;
-
-        if (bought001 == 1)
+        if (custom_saveload.Buy_001 == 1)
         {
             BuyButton001.SetActive(false);
             Itemshadow001.SetActive(false);
         }
-        if (bought002 == 1)
+        if (custom_saveload.Buy_002 == 1)
         {
             BuyButton002.SetActive(false);
             Itemshadow002.SetActive(false);
         }
-        if (bought003 == 1)
+        if (custom_saveload.Buy_003 == 1)
         {
             BuyButton003.SetActive(false);
             Itemshadow003.SetActive(false);
         }
-        if (bought004 == 1)
+        if (custom_saveload.Buy_004 == 1)
         {
             BuyButton004.SetActive(false);
             Itemshadow004.SetActive(false);
         }
-        if (bought005 == 1)
+        if (custom_saveload.Buy_005 == 1)
         {
             BuyButton005.SetActive(false);
             Itemshadow005.SetActive(false);
         }
-        if (bought006 == 1)
+        if (custom_saveload.Buy_006 == 1)
         {
             BuyButton006.SetActive(false);
             Itemshadow006.SetActive(false);
         }
-        if (bought007 == 1)
+        if (custom_saveload.Buy_007 == 1)
         {
             BuyButton007.SetActive(false);
             Itemshadow007.SetActive(false);
         }
-        if (bought008 == 1)
+        if (custom_saveload.Buy_008 == 1)
         {
             BuyButton008.SetActive(false);
             Itemshadow008.SetActive(false);
         }
-        if (bought009 == 1)
+        if (custom_saveload.Buy_009 == 1)
         {
             BuyButton009.SetActive(false);
             Itemshadow009.SetActive(false);
         }
-        if (bought010 == 1)
+        if (custom_saveload.Buy_010 == 1)
         {
             BuyButton010.SetActive(false);
             Itemshadow010.SetActive(false);
         }
-        if (bought011 == 1)
+        if (custom_saveload.Buy_011 == 1)
         {
             BuyButton011.SetActive(false);
             Itemshadow011.SetActive(false);
         }
-        if (bought012 == 1)
+        if (custom_saveload.Buy_012 == 1)
         {
             BuyButton012.SetActive(false);
             Itemshadow012.SetActive(false);
         }
-        if (bought013 == 1)
+        if (custom_saveload.Buy_013 == 1)
         {
             BuyButton013.SetActive(false);
             Itemshadow013.SetActive(false);
         }
-        if (bought014 == 1)
+        if (custom_saveload.Buy_014 == 1)
         {
             BuyButton014.SetActive(false);
             Itemshadow014.SetActive(false);
         }
-        if (bought015 == 1)
+        if (custom_saveload.Buy_015 == 1)
         {
             BuyButton015.SetActive(false);
             Itemshadow015.SetActive(false);
@@ -511,13 +479,11 @@ public class Custom_manager : MonoBehaviour
 
     public void ItemBuy_001()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin001) {
+        if (coin.Coin_Count >= coin001) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_001");
             SingletonM.SendMessage("ItemBuy001_save");
-            count -= coin001;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin001;
             SingletonM.SendMessage("COIN_Save");
 
         } else {
@@ -527,13 +493,11 @@ public class Custom_manager : MonoBehaviour
 
     public void ItemBuy_002()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin002) {
+        if (coin.Coin_Count >= coin002) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_002");
             SingletonM.SendMessage("ItemBuy002_save");
-            count -= coin002;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin002;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -542,13 +506,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_003()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin003) {
+        if (coin.Coin_Count >= coin003) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_003");
             SingletonM.SendMessage("ItemBuy003_save");
-            count -= coin003;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin003;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -557,13 +519,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_004()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin004) {
+        if (coin.Coin_Count >= coin004) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_004");
             SingletonM.SendMessage("ItemBuy004_save");
-            count -= coin004;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin004;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -572,13 +532,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_005()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin005) {
+        if (coin.Coin_Count >= coin005) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_005");
             SingletonM.SendMessage("ItemBuy005_save");
-            count -= coin005;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin005;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -587,13 +545,11 @@ public class Custom_manager : MonoBehaviour
 
     public void ItemBuy_006()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin006) {
+        if (coin.Coin_Count >= coin006) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_006");
             SingletonM.SendMessage("ItemBuy006_save");
-            count -= coin006;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin006;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -602,13 +558,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_007()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin007) {
+        if (coin.Coin_Count >= coin007) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_007");
             SingletonM.SendMessage("ItemBuy007_save");
-            count -= coin007;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin007;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -617,13 +571,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_008()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin008) {
+        if (coin.Coin_Count >= coin008) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_008");
             SingletonM.SendMessage("ItemBuy008_save");
-            count -= coin008;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin008;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -632,13 +584,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_009()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin009) {
+        if (coin.Coin_Count >= coin009) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_009");
             SingletonM.SendMessage("ItemBuy009_save");
-            count -= coin009;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin009;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -647,13 +597,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_010()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin010) {
+        if (coin.Coin_Count >= coin010) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_010");
             SingletonM.SendMessage("ItemBuy010_save");
-            count -= coin010;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin010;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -662,13 +610,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_011()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin011) {
+        if (coin.Coin_Count >= coin011) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_011");
             SingletonM.SendMessage("ItemBuy011_save");
-            count -= coin011;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin011;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -677,13 +623,11 @@ public class Custom_manager : MonoBehaviour
 
     public void ItemBuy_012()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin012) {
+        if (coin.Coin_Count >= coin012) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_012");
             SingletonM.SendMessage("ItemBuy012_save");
-            count -= coin012;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin012;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -692,13 +636,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_013()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin013) {
+        if (coin.Coin_Count >= coin013) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_013");
             SingletonM.SendMessage("ItemBuy013_save");
-            count -= coin013;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin013;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -707,13 +649,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_014()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin014) {
+        if (coin.Coin_Count >= coin014) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_014");
             SingletonM.SendMessage("ItemBuy014_save");
-            count -= coin014;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin014;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");
@@ -722,13 +662,11 @@ public class Custom_manager : MonoBehaviour
     
     public void ItemBuy_015()
     {
-        int count = coin.Coin_Count;
-        if (count >= coin015) {
+        if (coin.Coin_Count >= coin015) {
             AM.SendMessage("custom_buy");
             SingletonM.SendMessage("ItemBuy_015");
             SingletonM.SendMessage("ItemBuy015_save");
-            count -= coin015;
-            coin.Coin_Count = count;
+            coin.Coin_Count -= coin015;
             SingletonM.SendMessage("COIN_Save");
         } else {
             AM.SendMessage("custom_notbuy");

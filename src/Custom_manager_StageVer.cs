@@ -45,79 +45,63 @@ public class Custom_manager_StageVer : MonoBehaviour
         Item014 = GameObject.Find("UIManager/Player/Custom/Custom-boy2");
         Item015 = GameObject.Find("UIManager/Player/Custom/Custom-girl2");
 
-        int equip001 = custom_saveload.Equip_001;
-        int equip002 = custom_saveload.Equip_002;
-        int equip003 = custom_saveload.Equip_003;
-        int equip004 = custom_saveload.Equip_004;
-        int equip005 = custom_saveload.Equip_005;
-        int equip006 = custom_saveload.Equip_006;
-        int equip007 = custom_saveload.Equip_007;
-        int equip008 = custom_saveload.Equip_008;
-        int equip009 = custom_saveload.Equip_009;
-        int equip010 = custom_saveload.Equip_010;
-        int equip011 = custom_saveload.Equip_011;
-        int equip012 = custom_saveload.Equip_012;
-        int equip013 = custom_saveload.Equip_013;
-        int equip014 = custom_saveload.Equip_014;
-        int equip015 = custom_saveload.Equip_015;
-
-        if (equip001 == 1)
+        if (custom_saveload.Equip_001 == 1)
         {
             Item001.SetActive(true);
         }
-        if (equip002 == 1)
+        if (custom_saveload.Equip_002 == 1)
         {
             Item002.SetActive(true);
         }
-        if (equip003 == 1)
+        if (custom_saveload.Equip_003 == 1)
         {
             Item003.SetActive(true);
         }
-        if (equip004 == 1)
+        if (custom_saveload.Equip_004 == 1)
         {
             Item004.SetActive(true);
         }
-        if (equip005 == 1)
+        if (custom_saveload.Equip_005 == 1)
         {
             Item005.SetActive(true);
         }
-        if (equip006 == 1)
+        if (custom_saveload.Equip_006 == 1)
         {
             Item006.SetActive(true);
         }
-        if (equip007 == 1)
+        if (custom_saveload.Equip_007 == 1)
         {
             Item007.SetActive(true);
         }
-        if (equip008 == 1)
+        if (custom_saveload.Equip_008 == 1)
         {
             Item008.SetActive(true);
         }
-        if (equip009 == 1)
+        if (custom_saveload.Equip_009 == 1)
         {
             Item009.SetActive(true);
         }
-        if (equip010 == 1)
+        if (custom_saveload.Equip_010 == 1)
         {
             Item010.SetActive(true);
         }
-        if (equip011 == 1)
+        if (custom_saveload.Equip_011 == 1)
         {
             Item011.SetActive(true);
         }
-        if (equip012 == 1)
+        if (custom_saveload.Equip_012 == 1)
         {
             Item012.SetActive(true);
         }
-        if (equip013 == 1)
+        if (custom_saveload.Equip_013 == 1)
         {
             Item013.SetActive(true);
         }
-        if (equip014 == 1)
+        if (custom_saveload.Equip_014 == 1)
         {
             Item014.SetActive(true);
         }
-        if (equip015 == 1)
+        if (custom_saveload.Equip_015 == 1)
         {
             Item015.SetActive(true);
         }
