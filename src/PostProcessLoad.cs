@@ -16,10 +16,7 @@ public class PostProcessLoad : MonoBehaviour {
 		SingletonM = GameObject.Find ("SingletonManager");
 		option = SingletonM.GetComponent<Option> ();
 
-		int post_check = option.GRA_save;
-
-
-		if (post_check == 1) {
+		if (option.GRA_save == 1) {
 			GetComponent<PostProcessingBehaviour> ().enabled = true;
 		}
 		else {

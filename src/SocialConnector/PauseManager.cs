@@ -237,8 +237,7 @@ namespace SocialConnector
 		IEnumerator Retry_UI_transition(){
 			yield return new WaitForSeconds (Scene_transition_time);
 
-			string Scene_now = SceneManager.GetActiveScene ().name;
-			SceneManager.LoadScene (Scene_now);
+			SceneManager.LoadScene (SceneManager.GetActiveScene ().name);
 		}
 
 
@@ -270,10 +269,7 @@ namespace SocialConnector
 
 			// The next stage is the next entry in the build settings. For example, build index 5
 			// loads index 6.
-			int nextScene = SceneManager.GetActiveScene ().buildIndex;
-
-			nextScene += 1;
-			SceneManager.LoadScene (nextScene);
+			SceneManager.LoadScene (SceneManager.GetActiveScene ().buildIndex + 1);
 
 		}
 
