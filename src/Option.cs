@@ -118,9 +118,9 @@ public class Option : MonoBehaviour {
 	}
 
 	public void Sound_Load() {
-		// Uses the same keys and defaults as Sound_Check, written here as literals.
-		BGM_save = PlayerPrefs.GetInt ("BGM",1);
-		SE_save = PlayerPrefs.GetInt ("SE",1);
-		GRA_save = PlayerPrefs.GetInt ("GRA", 0);
+		// Uses the same keys and defaults as Sound_Check.
+		BGM_save = PlayerPrefs.GetInt (BGM_Savedata,1);
+		SE_save = PlayerPrefs.GetInt (SE_Savedata,1);
+		GRA_save = PlayerPrefs.GetInt (GRA_Savedata, 0);
 	}
 }
