@@ -248,7 +248,6 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_002_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 2 in Build Settings must be stage 2's scene.
         SceneManager.LoadScene(2);
     }
 
@@ -267,14 +266,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_003_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 3 is loaded, so the scene list order decides which stage opens.
         SceneManager.LoadScene(3);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_004()
     {
-        // Stage 4 follows the shared pattern: sound, stage004 select, FadeOut, timer.
         AM.SendMessage("ss_stageselect_push");
         stage004.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -286,7 +283,6 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_004_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 4 is loaded whatever that scene is named.
         SceneManager.LoadScene(4);
     }
 
@@ -305,7 +301,6 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_005_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 5.
         SceneManager.LoadScene(5);
     }
 
@@ -324,14 +319,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_006_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 6 must be stage 6.
         SceneManager.LoadScene(6);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_007()
     {
-        // Stage 7 press: stage007's select bool and FadeOut both go true before the wait.
         AM.SendMessage("ss_stageselect_push");
         stage007.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -343,14 +336,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_007_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 7; moving scenes in Build Settings changes which stage opens here.
         SceneManager.LoadScene(7);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_008()
     {
-        // Same pattern with stage008.
         AM.SendMessage("ss_stageselect_push");
         stage008.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -362,14 +353,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_008_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 8 after WaitTime.
         SceneManager.LoadScene(8);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_009()
     {
-        // Stage 9 uses stage009 and WaitTime, not WaitTime_button.
         AM.SendMessage("ss_stageselect_push");
         stage009.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -381,14 +370,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_009_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 9.
         SceneManager.LoadScene(9);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_010()
     {
-        // The stage number and build index match: button 10 loads index 10.
         AM.SendMessage("ss_stageselect_push");
         stage010.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -400,14 +387,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_010_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 10 must be stage 10's scene.
         SceneManager.LoadScene(10);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_011()
     {
-        // Stage 11: stage011 select, then the shared fade.
         AM.SendMessage("ss_stageselect_push");
         stage011.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -419,14 +404,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_011_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 11.
         SceneManager.LoadScene(11);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_012()
     {
-        // Same sequence with stage012.
         AM.SendMessage("ss_stageselect_push");
         stage012.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -438,14 +421,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_012_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 12 after WaitTime seconds.
         SceneManager.LoadScene(12);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_013()
     {
-        // Stage 13 uses stage013.
         AM.SendMessage("ss_stageselect_push");
         stage013.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -457,14 +438,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_013_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 13.
         SceneManager.LoadScene(13);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_014()
     {
-        // Stage 14: stage014 and the shared FadeOut.
         AM.SendMessage("ss_stageselect_push");
         stage014.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -476,14 +455,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_014_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 14.
         SceneManager.LoadScene(14);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_015()
     {
-        // Same pattern with stage015.
         AM.SendMessage("ss_stageselect_push");
         stage015.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -495,14 +472,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_015_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 15 must be stage 15.
         SceneManager.LoadScene(15);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_016()
     {
-        // Stage 16 uses stage016.
         AM.SendMessage("ss_stageselect_push");
         stage016.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -514,14 +489,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_016_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 16.
         SceneManager.LoadScene(16);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_017()
     {
-        // Stage 17: stage017 select, then the fade.
         AM.SendMessage("ss_stageselect_push");
         stage017.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -533,14 +506,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_017_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 17.
         SceneManager.LoadScene(17);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_018()
     {
-        // Same pattern with stage018.
         AM.SendMessage("ss_stageselect_push");
         stage018.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -552,14 +523,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_018_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 18.
         SceneManager.LoadScene(18);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_019()
     {
-        // Stage 19 uses stage019.
         AM.SendMessage("ss_stageselect_push");
         stage019.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -571,14 +540,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_019_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 19 after WaitTime.
         SceneManager.LoadScene(19);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_020()
     {
-        // Stage 20: stage020 and the shared fade.
         AM.SendMessage("ss_stageselect_push");
         stage020.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -590,14 +557,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_020_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 20.
         SceneManager.LoadScene(20);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_021()
     {
-        // Same pattern with stage021.
         AM.SendMessage("ss_stageselect_push");
         stage021.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -609,14 +574,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_021_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 21.
         SceneManager.LoadScene(21);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_022()
     {
-        // Stage 22 uses stage022.
         AM.SendMessage("ss_stageselect_push");
         stage022.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -628,14 +591,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_022_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 22.
         SceneManager.LoadScene(22);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_023()
     {
-        // Stage 23: stage023 select, then FadeOut.
         AM.SendMessage("ss_stageselect_push");
         stage023.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -647,14 +608,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_023_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 23.
         SceneManager.LoadScene(23);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_024()
     {
-        // Same pattern with stage024.
         AM.SendMessage("ss_stageselect_push");
         stage024.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -666,14 +625,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_024_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 24.
         SceneManager.LoadScene(24);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_025()
     {
-        // Stage 25 uses stage025.
         AM.SendMessage("ss_stageselect_push");
         stage025.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -685,14 +642,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_025_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 25, halfway through the fifty stages.
         SceneManager.LoadScene(25);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_026()
     {
-        // Stage 26: stage026 and the shared fade.
         AM.SendMessage("ss_stageselect_push");
         stage026.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -704,14 +659,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_026_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 26.
         SceneManager.LoadScene(26);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_027()
     {
-        // Same pattern with stage027.
         AM.SendMessage("ss_stageselect_push");
         stage027.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -723,14 +676,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_027_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 27.
         SceneManager.LoadScene(27);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_028()
     {
-        // Stage 28 uses stage028.
         AM.SendMessage("ss_stageselect_push");
         stage028.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -742,14 +693,12 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_028_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 28.
         SceneManager.LoadScene(28);
     }
 
     //--------------------------------------------------------------------------------------------
     public void Stage_029()
     {
-        // Stage 29: stage029 select, then FadeOut.
         AM.SendMessage("ss_stageselect_push");
         stage029.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -761,13 +710,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_029_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 29.
         SceneManager.LoadScene(29);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_030()
     {
-        // Same pattern with stage030.
         AM.SendMessage("ss_stageselect_push");
         stage030.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -779,13 +726,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_030_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 30.
         SceneManager.LoadScene(30);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_031()
     {
-        // Stage 31 uses stage031.
         AM.SendMessage("ss_stageselect_push");
         stage031.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -797,13 +742,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_031_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 31.
         SceneManager.LoadScene(31);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_032()
     {
-        // Stage 32: stage032 and the shared fade.
         AM.SendMessage("ss_stageselect_push");
         stage032.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -815,13 +758,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_032_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 32.
         SceneManager.LoadScene(32);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_033()
     {
-        // Same pattern with stage033.
         AM.SendMessage("ss_stageselect_push");
         stage033.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -833,13 +774,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_033_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 33.
         SceneManager.LoadScene(33);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_034()
     {
-        // Stage 34 uses stage034.
         AM.SendMessage("ss_stageselect_push");
         stage034.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -851,13 +790,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_034_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 34.
         SceneManager.LoadScene(34);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_035()
     {
-        // Stage 35: stage035 select, then FadeOut.
         AM.SendMessage("ss_stageselect_push");
         stage035.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -869,13 +806,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_035_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 35.
         SceneManager.LoadScene(35);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_036()
     {
-        // Same pattern with stage036.
         AM.SendMessage("ss_stageselect_push");
         stage036.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -887,13 +822,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_036_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 36.
         SceneManager.LoadScene(36);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_037()
     {
-        // Stage 37 uses stage037.
         AM.SendMessage("ss_stageselect_push");
         stage037.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -905,13 +838,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_037_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 37.
         SceneManager.LoadScene(37);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_038()
     {
-        // Stage 38: stage038 and the shared fade.
         AM.SendMessage("ss_stageselect_push");
         stage038.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -923,13 +854,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_038_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 38.
         SceneManager.LoadScene(38);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_039()
     {
-        // Same pattern with stage039.
         AM.SendMessage("ss_stageselect_push");
         stage039.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -941,13 +870,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_039_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 39.
         SceneManager.LoadScene(39);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_040()
     {
-        // Stage 40 uses stage040.
         AM.SendMessage("ss_stageselect_push");
         stage040.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -959,13 +886,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_040_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 40.
         SceneManager.LoadScene(40);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_041()
     {
-        // Stage 41: stage041 select, then FadeOut.
         AM.SendMessage("ss_stageselect_push");
         stage041.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -977,13 +902,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_041_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 41.
         SceneManager.LoadScene(41);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_042()
     {
-        // Same pattern with stage042.
         AM.SendMessage("ss_stageselect_push");
         stage042.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -995,13 +918,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_042_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 42.
         SceneManager.LoadScene(42);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_043()
     {
-        // Stage 43 uses stage043.
         AM.SendMessage("ss_stageselect_push");
         stage043.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1013,13 +934,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_043_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 43.
         SceneManager.LoadScene(43);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_044()
     {
-        // Stage 44: stage044 and the shared fade.
         AM.SendMessage("ss_stageselect_push");
         stage044.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1031,13 +950,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_044_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 44.
         SceneManager.LoadScene(44);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_045()
     {
-        // Same pattern with stage045.
         AM.SendMessage("ss_stageselect_push");
         stage045.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1049,13 +966,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_045_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 45.
         SceneManager.LoadScene(45);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_046()
     {
-        // Stage 46 uses stage046.
         AM.SendMessage("ss_stageselect_push");
         stage046.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1067,13 +982,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_046_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 46.
         SceneManager.LoadScene(46);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_047()
     {
-        // Stage 47: stage047 select, then FadeOut.
         AM.SendMessage("ss_stageselect_push");
         stage047.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1085,13 +998,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_047_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Loads build index 47.
         SceneManager.LoadScene(47);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_048()
     {
-        // Same pattern with stage048.
         AM.SendMessage("ss_stageselect_push");
         stage048.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1103,13 +1014,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_048_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Build index 48.
         SceneManager.LoadScene(48);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_049()
     {
-        // Stage 49 uses stage049.
         AM.SendMessage("ss_stageselect_push");
         stage049.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
@@ -1121,13 +1030,11 @@ public class SS_stageselectManager : MonoBehaviour
     IEnumerator stage_049_Coroutine()
     {
         yield return new WaitForSeconds(WaitTime);
-        // Index 49.
         SceneManager.LoadScene(49);
     }
     //--------------------------------------------------------------------------------------------
     public void Stage_050()
     {
-        // Last stage button: stage050 select, the shared fade, then the WaitTime timer.
         AM.SendMessage("ss_stageselect_push");
         stage050.SetBool("select", true);
         Fade_anime.SetBool("FadeOut", true);
