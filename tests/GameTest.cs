@@ -84,5 +84,8 @@ public abstract class GameTest : IDisposable
 
     protected void Retry() { Play("click ImputManager PushDown_Retry", "wait 1.1"); }
 
+    /// <summary>Clears the stage and goes back to stage select.</summary>
+    protected void ClearToStageSelect() { Play("touch UIManager/Player/RightMoveFoot GoalBlock", "wait 1.1", "click UIManager StageSelect_UI", "wait 1.1"); }
+
     protected static void Near(float expected, float actual) { Assert.InRange(actual, expected - 0.01f, expected + 0.01f); }
 }

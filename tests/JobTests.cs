@@ -65,7 +65,7 @@ public class JobTests : GameTest
     public void J05_Cleared_stage_shows_its_flag_and_opens_the_next()
     {
         Begin(1);
-        Play("touch UIManager/Player/RightMoveFoot GoalBlock", "wait 1.1", "click UIManager StageSelect_UI", "wait 1.1");
+        ClearToStageSelect();
         Assert.True(On<Image>("Canvas/Stages/Stage001/Flag").enabled);
         Assert.False(At("Canvas/Stages/Stage002/Rock").activeSelf);
         Assert.False(On<Image>("Canvas/Stages/Stage002/Flag").enabled);

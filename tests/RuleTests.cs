@@ -8,7 +8,7 @@ public class RuleTests : GameTest
 {
     void ClearAndGoTo(int next)
     {
-        Play("touch UIManager/Player/RightMoveFoot GoalBlock", "wait 1.1", "click UIManager StageSelect_UI", "wait 1.1");
+        ClearToStageSelect();
         ToStage(next);
         Play("wait 1", "click ImputManager PushDown_R");
     }
@@ -21,7 +21,7 @@ public class RuleTests : GameTest
         Assert.Equal(10, Saved("COIN"));
         ClearAndGoTo(50);
         Assert.Equal(110, Saved("COIN"));
-        Play("touch UIManager/Player/RightMoveFoot GoalBlock", "wait 1.1", "click UIManager StageSelect_UI", "wait 1.1");
+        ClearToStageSelect();
         Assert.Equal(1110, Saved("COIN"));
         Take();
         Play("click SingletonManager COIN_Plus", "wait 0.1");
